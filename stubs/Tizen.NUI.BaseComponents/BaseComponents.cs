@@ -95,7 +95,7 @@ namespace Tizen.NUI.BaseComponents
         {
             if (Text.Length == 0)
             {
-                screen.Element(this, "input, hint: " + PlaceholderText);
+                screen.Element(this, string.IsNullOrEmpty(PlaceholderText) ? "input" : "input, hint: " + PlaceholderText);
             }
             else
             {

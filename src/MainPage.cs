@@ -69,8 +69,18 @@ namespace SettingWiFi
             return item;
         }
 
+        /// <summary>
+        /// The connected AP opens its network info; any other AP offers a WPS connection.
+        /// </summary>
         private void OnApClicked(AP ap)
         {
+            if (ap.IsConnected)
+            {
+                ApInfoPage infoPage = new ApInfoPage(mWifi);
+                infoPage.CreateComponents(ap);
+                NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Push(infoPage);
+                return;
+            }
             WpsConnectPage page = new WpsConnectPage(mWifi);
             page.CreateComponents(ap);
             RoundedDialogPage.ShowDialog(page);

@@ -28,6 +28,11 @@ namespace SettingWiFi.Tests
 
         internal string Log { get; }
 
+        internal static Screen Run(string[] start, params string[] lines)
+        {
+            return Run(start.Concat(lines).ToArray());
+        }
+
         internal static Screen Run(params string[] lines)
         {
             string file = Path.GetTempFileName();

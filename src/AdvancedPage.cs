@@ -19,7 +19,8 @@ namespace SettingWiFi
         }
 
         /// <summary>
-        /// The AP source is not used by this page itself; it is handed on to the certificate page.
+        /// The AP source is the Sort by item's binding context, and is handed on to the
+        /// certificate page.
         /// </summary>
         internal void CreateComponents(APSource apSource)
         {
@@ -62,8 +63,8 @@ namespace SettingWiFi
 
             sortBy.Clicked += OnSortByClicked;
 
-            // The sub-label shows the SortBy property of whatever binding context the item
-            // receives; without one it stays empty.
+            // The sub-label shows the SortBy property of the AP source.
+            sortBy.BindingContext = mApSource;
             sortBy.SubLabel.SetBinding(TextLabel.TextProperty, "SortBy");
             sortBy.SubLabel.HorizontalAlignment = HorizontalAlignment.Begin;
             container.Add(sortBy);
@@ -85,6 +86,25 @@ namespace SettingWiFi
 
         private void OnSortByClicked(object sender, ClickedEventArgs ev)
         {
+            var alphabetical = new Button()
+            {
+                Text = Resources.IDS_EMAIL_POP_ALPHABETICAL,
+            };
+            alphabetical.Clicked += OnSortChoiceClicked;
+
+            var signalStrength = new Button()
+            {
+                Text = Resources.IDS_WIFI_MBODY_SIGNAL_STRENGTH_KOR_SKT,
+            };
+            signalStrength.Clicked += OnSortChoiceClicked;
+
+            DialogPage.ShowAlertDialog(Resources.IDS_WIFI_BODY_SORT_BY, null, alphabetical, signalStrength);
+        }
+
+        private void OnSortChoiceClicked(object sender, ClickedEventArgs ev)
+        {
+            mApSource.SortBy = ((Button)sender).Text;
+            NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Pop();
         }
 
         private void OnInstallCerticateClicked(object obj, ClickedEventArgs arg)

@@ -188,12 +188,14 @@ namespace Tizen.NUI.Components
     public class AlertDialog : View
     {
         public string Title { get; set; }
+        public string Message { get; set; }
         public View Content { get; set; }
         public IEnumerable<View> Actions { get; set; }
 
         internal override void Print(Screen screen)
         {
             screen.Line("== " + Title + " ==");
+            screen.Line(Message);
             Content?.Print(screen);
             foreach (View action in Actions ?? new View[0])
             {
@@ -254,6 +256,11 @@ namespace Tizen.NUI.Components
         public static void ShowDialog(View content)
         {
             NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Push(new DialogPage() { Content = content });
+        }
+
+        public static void ShowAlertDialog(string title, string message, params View[] actions)
+        {
+            ShowDialog(new AlertDialog() { Title = title, Message = message, Actions = actions });
         }
 
         internal override void Print(Screen screen)

@@ -5,7 +5,7 @@ namespace SettingWiFi.Tests
     public class ApInfoTests
     {
         // Connects Zulu by WPS button, scans, and opens its network info.
-        private static readonly string[] Connect = { "1", "1", "wait 1", "3", "3", "1" };
+        private static readonly string[] Connect = { "2", "1", "wait 1", "3", "3", "2" };
 
         [Fact]
         public void NetworkInfoShowsAndUpdatesTheConnectedAp()

@@ -12,8 +12,8 @@ namespace SettingWiFi.Tests
     internal class Screen
     {
         internal const string AccessPoints =
-            "Zulu 00:00:5e:00:53:01 -70 wps 192.0.2.10 255.255.255.0 192.0.2.1 192.0.2.53\n" +
-            "Alpha 00:00:5e:00:53:02 -40 - 198.51.100.20 255.255.255.0 198.51.100.1 198.51.100.53\n";
+            "Zulu 00:00:5e:00:53:01 -40 wps 192.0.2.10 255.255.255.0 192.0.2.1 192.0.2.53\n" +
+            "Alpha 00:00:5e:00:53:02 -70 - 198.51.100.20 255.255.255.0 198.51.100.1 198.51.100.53\n";
 
         private Screen(string output, string log)
         {

@@ -8,7 +8,7 @@ namespace SettingWiFi.Tests
         public void StartListsTheAccessPointsAndTheMenu()
         {
             var screen = Screen.Run();
-            Assert.Equal("== Wi-Fi ==\n[1] Zulu\n[2] Alpha\n[3] Scan\n[4] Add Wi-Fi network\n[5] Wi-Fi Direct\n[6] Advanced settings\n", screen.Pages[0]);
+            Assert.Equal("== Wi-Fi ==\n[1] Alpha\n[2] Zulu\n[3] Scan\n[4] Add Wi-Fi network\n[5] Wi-Fi Direct\n[6] Advanced settings\n", screen.Pages[0]);
         }
 
         [Fact]

@@ -10,8 +10,8 @@ namespace Tizen.NUI.BaseComponents
     {
         internal Dictionary<BindableProperty, string> Bindings { get; } = new Dictionary<BindableProperty, string>();
 
-        public List<View> Children { get; } = new List<View>();
-        public View Parent { get; internal set; }
+        internal List<View> Children { get; } = new List<View>();
+        internal View Parent { get; set; }
         public LayoutItem Layout { get; set; }
         public int WidthSpecification { get; set; }
         public int HeightSpecification { get; set; }

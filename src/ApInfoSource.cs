@@ -127,8 +127,7 @@ namespace SettingWiFi
         }
 
         /// <summary>
-        /// Stores the address so that a later port update can append to it. Returns true in every
-        /// case.
+        /// Stores the address and applies it as the proxy. Returns true in every case.
         /// </summary>
         public bool UpdateProxyAddress(string address)
         {
@@ -145,7 +144,7 @@ namespace SettingWiFi
                 Logger.Error("port parsing error");
                 return false;
             }
-            mProxyAddress += ":" + port;
+            mProxyAddress = mAp.ProxyAddress + ":" + port;
             Logger.Debug("Proxy: " + mProxyAddress);
             return UpdateProxyAddress(mProxyAddress);
         }

@@ -2,7 +2,6 @@ using Tizen.NUI;
 using Tizen.NUI.BaseComponents;
 using Tizen.NUI.Components;
 using Tizen.NUI.Text;
-using EnvConfig = Tizen.NUI.EnvironmentVariable;
 
 namespace SettingWiFi
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using Tizen.NUI.Components;
-using EnvConfig = Tizen.NUI.EnvironmentVariable;
 
 namespace SettingWiFi
 {

@@ -124,13 +124,6 @@ namespace Tizen.NUI
     }
 
     /// <summary>
-    /// The application reads no environment settings of the toolkit's.
-    /// </summary>
-    public static class EnvironmentVariable
-    {
-    }
-
-    /// <summary>
     /// The theme: one style, the app bar's, whose back button has no text of its own.
     /// </summary>
     public static class ThemeManager

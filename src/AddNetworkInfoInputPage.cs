@@ -112,7 +112,7 @@ namespace SettingWiFi
 
         /// <summary>
         /// Builds the radio dialog. The order of the options must match the positions
-        /// getSelectedIndex returns. For example, the security options must be None, WEP, WPA PSK
+        /// SetSelectedIndex picks. For example, the security options must be None, WEP, WPA PSK
         /// and WPA2 PSK at positions 0 to 3.
         /// </summary>
         internal void CreateRadioComponents(string title, string[] options)
@@ -125,7 +125,7 @@ namespace SettingWiFi
             mRadioButtons = new RadioButton[mCount];
             // Needs mTitle and mCount to be set first. Its result indexes mRadioButtons, so every
             // index it can return must be less than options.Length.
-            getSelectedIndex();
+            SetSelectedIndex();
 
             var optionView = new View()
             {
@@ -160,7 +160,7 @@ namespace SettingWiFi
         /// back to 0. The cases are fixed literals, so a match depends on the option texts, which
         /// UpdateInfo stores, being exactly these strings.
         /// </summary>
-        private void getSelectedIndex()
+        private void SetSelectedIndex()
         {
             Logger.Debug();
             mSelectedIndex = 0;

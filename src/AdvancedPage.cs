@@ -77,7 +77,7 @@ namespace SettingWiFi
             };
 
             // Each click pushes a newly built certificate page onto the default navigator.
-            installCertificate.Clicked += OnInstallCerticateClicked;
+            installCertificate.Clicked += OnInstallCertificateClicked;
             container.Add(installCertificate);
 
             AppBar = CreateAppBar(Resources.IDS_WIFI_BODY_ADVANCED_SETTINGS);
@@ -107,7 +107,7 @@ namespace SettingWiFi
             NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Pop();
         }
 
-        private void OnInstallCerticateClicked(object obj, ClickedEventArgs arg)
+        private void OnInstallCertificateClicked(object obj, ClickedEventArgs arg)
         {
             CertificateSearchPage page = new CertificateSearchPage(mWifi);
             page.CreateComponents(mApSource);
@@ -128,8 +128,8 @@ namespace SettingWiFi
 
             // Reuses the theme's AppBar back-button style so the button looks like the default
             // one. The cast requires the theme entry to be an AppBarStyle.
-            var testbarStyle = (Tizen.NUI.Components.AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
-            var back = new Button(testbarStyle.BackButton);
+            var appBarStyle = (Tizen.NUI.Components.AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
+            var back = new Button(appBarStyle.BackButton);
             back.Clicked += (o, e) => NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Pop();
             appbar.NavigationContent = back;
 

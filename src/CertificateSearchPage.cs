@@ -55,8 +55,8 @@ namespace SettingWiFi
                 AutoNavigationContent = false,
             };
 
-            var testbarStyle = (Tizen.NUI.Components.AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
-            var back = new Button(testbarStyle.BackButton);
+            var appBarStyle = (Tizen.NUI.Components.AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
+            var back = new Button(appBarStyle.BackButton);
             back.Clicked += (o, e) => NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Pop();
             appbar.NavigationContent = back;
 

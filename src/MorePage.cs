@@ -91,7 +91,7 @@ namespace SettingWiFi
         }
 
         /// <summary>
-        /// Opens the row's edit dialog. The options are in the order getSelectedIndex expects.
+        /// Opens the row's edit dialog. The options are in the order SetSelectedIndex expects.
         /// </summary>
         private void OnRowClicked(string title, string value, AddNetworkInfoSource source)
         {

@@ -26,7 +26,7 @@ namespace SettingWiFi
         {
             mApSource = apSource;
 
-            View title = new View()
+            View content = new View()
             {
                 Layout = new LinearLayout()
                 {
@@ -49,7 +49,7 @@ namespace SettingWiFi
 
             AlertDialog dialog = new AlertDialog();
             dialog.Title = Resources.IDS_WIFI_BODY_WI_FI_DIRECT_ABB;
-            dialog.Content = title;
+            dialog.Content = content;
             dialog.Actions = new View[] {
                 btnCancel
             };

@@ -21,7 +21,7 @@ namespace SettingWiFi
         }
 
         /// <summary>
-        /// Create User Intefrace
+        /// Create User Interface
         /// </summary>
         /// <param name="ap">Selected AP</param>
         public void CreateComponents(AP ap)

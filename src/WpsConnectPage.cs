@@ -50,21 +50,21 @@ namespace SettingWiFi
             linearItemPin.Label.HorizontalAlignment = HorizontalAlignment.Begin;
 
             // The two buttons pick the method, and Cancel is the dialog's only action.
-            Button btnWpsAPMethod_Button = new Button()
+            Button btnWpsButton = new Button()
             {
                 Text = Resources.IDS_WIFI_BUTTON_WPS_BUTTON,
                 BackgroundColor = Color.Silver,
                 WidthSpecification = 600,
             };
-            btnWpsAPMethod_Button.Clicked += OnButtonMethodClicked;
+            btnWpsButton.Clicked += OnButtonMethodClicked;
 
-            Button btnWpsAPMethod_PIN = new Button()
+            Button btnWpsPin = new Button()
             {
                 Text = Resources.IDS_WIFI_SK_WPS_PIN,
                 BackgroundColor = Color.Silver,
                 WidthSpecification = 600,
             };
-            btnWpsAPMethod_PIN.Clicked += OnPinMethodClicked;
+            btnWpsPin.Clicked += OnPinMethodClicked;
 
             Button btnCancel = new Button()
             {
@@ -72,8 +72,8 @@ namespace SettingWiFi
             };
             btnCancel.Clicked += OnCancelClicked;
 
-            linearItemButton.Add(btnWpsAPMethod_Button);
-            linearItemPin.Add(btnWpsAPMethod_PIN);
+            linearItemButton.Add(btnWpsButton);
+            linearItemPin.Add(btnWpsPin);
 
             item.Add(linearItemButton);
             item.Add(linearItemPin);
@@ -98,7 +98,7 @@ namespace SettingWiFi
         {
             WpsButtonWaitPage page = new WpsButtonWaitPage(mWifi);
             page.CreateComponents(mAp);
-            ConnectWpsPbs();
+            ConnectWpsPbc();
             RoundedDialogPage.ShowDialog(page);
         }
 
@@ -118,7 +118,7 @@ namespace SettingWiFi
         /// The caller does not wait on this call. It passes no PIN, which is the push-button
         /// method.
         /// </summary>
-        private async void ConnectWpsPbs()
+        private async void ConnectWpsPbc()
         {
             await mWifi.ConnectWps(mAp, null);
         }

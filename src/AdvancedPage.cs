@@ -128,7 +128,7 @@ namespace SettingWiFi
 
             // Reuses the theme's AppBar back-button style so the button looks like the default
             // one. The cast requires the theme entry to be an AppBarStyle.
-            var appBarStyle = (Tizen.NUI.Components.AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
+            var appBarStyle = (AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
             var back = new Button(appBarStyle.BackButton);
             back.Clicked += (o, e) => NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Pop();
             appbar.NavigationContent = back;

@@ -55,7 +55,7 @@ namespace SettingWiFi
                 AutoNavigationContent = false,
             };
 
-            var appBarStyle = (Tizen.NUI.Components.AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
+            var appBarStyle = (AppBarStyle)ThemeManager.GetStyle("Tizen.NUI.Components.AppBar");
             var back = new Button(appBarStyle.BackButton);
             back.Clicked += (o, e) => NUIWindowExtentions.GetDefaultNavigator(NUIApplication.GetDefaultWindow()).Pop();
             appbar.NavigationContent = back;

@@ -60,9 +60,7 @@ namespace SettingWiFi
             item.Add(progress);
             // 120 ticks of 1000 ms make the two-minute limit.
             int timeCnt = 120;
-            Timer timer = new Timer(1000)
-            {
-            };
+            Timer timer = new Timer(1000);
             // Each tick advances the bar by one, then checks the link. Returning false stops the
             // timer once the page is popped, and true keeps it running. On the 120th tick the page
             // closes without a final check.

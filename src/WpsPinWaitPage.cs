@@ -59,9 +59,7 @@ namespace SettingWiFi
             item.Add(progress);
             // 120 ticks of 1000 ms make the two-minute limit.
             int timeCnt = 120;
-            Timer timer = new Timer(1000)
-            {
-            };
+            Timer timer = new Timer(1000);
             // Each tick advances the bar, then checks the link. Returning false stops the timer
             // after popping, and true keeps it running. The 120th tick closes the page without a
             // final check.
